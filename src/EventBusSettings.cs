@@ -1,0 +1,8 @@
+namespace GALREVAN.Framework
+{
+    public class EventBusSettings
+    {
+        public string Provider { get; set; }
+        public string ConnectionString { get; set; }
+    }
+}
